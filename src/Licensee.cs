@@ -4,6 +4,7 @@ using telsalia.licensing.data;
 using telsalia.licensing.enums;
 
 using System;
+using System.Threading;
 
 namespace telsalia.licensing
 {
@@ -11,6 +12,8 @@ namespace telsalia.licensing
     {
         private readonly ApplicationContext _context;
         private readonly LoginSession _session;
+        private readonly ManualResetEvent _stopEvent = new ManualResetEvent(false);
+        private Thread _thread;
 
         public int Id { get; }
         public string Name { get; }
@@ -134,19 +137,47 @@ namespace telsalia.licensing
 
         public void Block()
         {
+            _thread.Join();
         }
 
         public bool IsRunning()
         {
-            return false;
+            return _thread.IsAlive;
         }
 
         private void Start(int interval)
         {
+            _thread = new Thread(() => Run(interval)) { IsBackground = true };
+            _thread.Start();
         }
 
         private void Stop()
         {
+            _stopEvent.Set();
+        }
+
+        private void Run(int interval)
+        {
+            while (!_stopEvent.WaitOne(interval * 1000))
+            {
+                try
+                {
+                    _session.refresh();
+                }
+                catch (com.sntl.licensing.LicensingException e)
+                {
+                    try
+                    {
+                        Logout(false);
+                    }
+                    catch (LicensingException)
+                    {
+                    }
+
+                    FireEventHandler(e.getStatusCode() == 210001 ? LicenseeEventType.Expired : LicenseeEventType.CommunicationErrored);
+                    return;
+                }
+            }
         }
     }
 }
