@@ -101,7 +101,7 @@ namespace telsalia.licensing
                 {
                     if (serverAddress != "no-net") throw e1;
                     if ((e1.getStatusCode() != 210018) && (e1.getStatusCode() != 214109)) throw e1;
-                    SyncLeaseLicenseJobInfo se = Sync();
+                    Sync();
                     session = new LoginSession();
                     session.login(_context, name, attrs);
 
@@ -177,7 +177,7 @@ namespace telsalia.licensing
         {
             for (int index = 0; ; index++)
             {
-                FeatureInfo temp;
+                FeatureInfo featureInfo;
 
                 try
                 {
@@ -202,7 +202,7 @@ namespace telsalia.licensing
                         continue;
                     }
 
-                    temp = result.FeatureInfo;
+                    featureInfo = result.FeatureInfo;
                 }
                 catch (com.sntl.licensing.LicensingException e)
                 {
@@ -214,7 +214,7 @@ namespace telsalia.licensing
                     throw new LicensingException(e.getStatusCode(), e.getMessage());
                 }
 
-                yield return temp;
+                yield return featureInfo;
             }
         }
 
