@@ -40,12 +40,12 @@ namespace telsalia.licensing
 
         public override bool Equals(object obj)
         {
-            if (!(obj is Licensee obj2))
+            if (!(obj is Licensee other))
             {
                 return false;
             }
 
-            return Id == obj2.Id;
+            return Id == other.Id;
         }
 
         public override int GetHashCode()
