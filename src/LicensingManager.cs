@@ -256,7 +256,7 @@ namespace telsalia.licensing
                         throw new LicensingException(result.StatusInfo.StatusCode, result.StatusInfo.StatusMessage);
                     }
 
-                    if (result.SyncLeaseLicenseJobInfo.StatusCode != -1 && result.SyncLeaseLicenseJobInfo.StatusCode != -2)
+                    if (result.SyncLeaseLicenseJobInfo.StatusCode != (int)SyncStatusCode.SC_JOB_IN_PROGRESS && result.SyncLeaseLicenseJobInfo.StatusCode != (int)SyncStatusCode.SC_NODE_IN_PROGRESS)
                     {
                         return result.SyncLeaseLicenseJobInfo;
                     }
